@@ -9,6 +9,15 @@ namespace Jalnora.Security.API {
    public class auditoryconversion__default : GeneXus.Data.NTier.DataStoreHelperBase, IDataStoreHelper
    {
 
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new UpdateCursor(def[1])
+         };
+      }
+
       private static CursorDef[] def;
 
       private void cursorDefinitions( )

@@ -363,4 +363,320 @@ namespace Jalnora.Security.API
       private bool[] USERAPPPRM3_n599AppPrmName ;
    }
 
+   public class roleappprmloadredundancy__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new UpdateCursor(def[2])
+         };
+      }
+
+      private static CursorDef[] def;
+
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmROLEAPPPRM2;
+            prmROLEAPPPRM2 = new Object[] {
+            };
+            Object[] prmROLEAPPPRM3;
+            prmROLEAPPPRM3 = new Object[] {
+            new Object[] {"RepId",NpgsqlTypes.NpgsqlDbType.Integer,9,0} ,
+            new Object[] {"AppId",NpgsqlTypes.NpgsqlDbType.Bigint,12,0} ,
+            new Object[] {"AppPrmGUID",NpgsqlTypes.NpgsqlDbType.Char,40,0}
+            };
+            Object[] prmROLEAPPPRM4;
+            prmROLEAPPPRM4 = new Object[] {
+            new Object[] {"AppPrmName",NpgsqlTypes.NpgsqlDbType.Char,254,0} ,
+            new Object[] {"RepId",NpgsqlTypes.NpgsqlDbType.Integer,9,0} ,
+            new Object[] {"RoleId",NpgsqlTypes.NpgsqlDbType.Bigint,12,0} ,
+            new Object[] {"AppId",NpgsqlTypes.NpgsqlDbType.Bigint,12,0} ,
+            new Object[] {"AppPrmGUID",NpgsqlTypes.NpgsqlDbType.Char,40,0} ,
+            new Object[] {"RoleAppPrmToken",NpgsqlTypes.NpgsqlDbType.Char,40,0}
+            };
+            def= new CursorDef[] {
+                new CursorDef("ROLEAPPPRM2", "SELECT AppPrmName, AppPrmGUID, AppId, RoleId, RepId, RoleAppPrmToken FROM gam.RoleAppPrm ORDER BY RepId, RoleId, AppId, AppPrmGUID, RoleAppPrmToken ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmROLEAPPPRM2,100, GxCacheFrequency.OFF ,true,false )
+               ,new CursorDef("ROLEAPPPRM3", "SELECT AppPrmName FROM gam.AppPrm WHERE RepId = :RepId AND AppId = :AppId AND AppPrmGUID = :AppPrmGUID ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmROLEAPPPRM3,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("ROLEAPPPRM4", "UPDATE gam.RoleAppPrm SET AppPrmName=:AppPrmName  WHERE RepId = :RepId AND RoleId = :RoleId AND AppId = :AppId AND AppPrmGUID = :AppPrmGUID AND RoleAppPrmToken = :RoleAppPrmToken", GxErrorMask.GX_NOMASK,prmROLEAPPPRM4)
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 254);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((string[]) buf[2])[0] = rslt.getString(2, 40);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
+                  ((long[]) buf[4])[0] = rslt.getLong(3);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
+                  ((long[]) buf[6])[0] = rslt.getLong(4);
+                  ((bool[]) buf[7])[0] = rslt.wasNull(4);
+                  ((int[]) buf[8])[0] = rslt.getInt(5);
+                  ((bool[]) buf[9])[0] = rslt.wasNull(5);
+                  ((string[]) buf[10])[0] = rslt.getString(6, 40);
+                  ((bool[]) buf[11])[0] = rslt.wasNull(6);
+                  return;
+               case 1 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 254);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  return;
+         }
+      }
+
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         switch ( cursor )
+         {
+               case 1 :
+                  if ( (bool)parms[0] )
+                  {
+                     stmt.setNull( 1 , System.Data.SqlDbType.Int );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(1, (int)parms[1]);
+                  }
+                  if ( (bool)parms[2] )
+                  {
+                     stmt.setNull( 2 , System.Data.SqlDbType.Decimal );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(2, (long)parms[3]);
+                  }
+                  if ( (bool)parms[4] )
+                  {
+                     stmt.setNull( 3 , System.Data.SqlDbType.Char );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(3, (string)parms[5]);
+                  }
+                  return;
+               case 2 :
+                  if ( (bool)parms[0] )
+                  {
+                     stmt.setNull( 1 , System.Data.SqlDbType.Char );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(1, (string)parms[1]);
+                  }
+                  if ( (bool)parms[2] )
+                  {
+                     stmt.setNull( 2 , System.Data.SqlDbType.Int );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(2, (int)parms[3]);
+                  }
+                  if ( (bool)parms[4] )
+                  {
+                     stmt.setNull( 3 , System.Data.SqlDbType.Decimal );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(3, (long)parms[5]);
+                  }
+                  if ( (bool)parms[6] )
+                  {
+                     stmt.setNull( 4 , System.Data.SqlDbType.Decimal );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(4, (long)parms[7]);
+                  }
+                  if ( (bool)parms[8] )
+                  {
+                     stmt.setNull( 5 , System.Data.SqlDbType.Char );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(5, (string)parms[9]);
+                  }
+                  if ( (bool)parms[10] )
+                  {
+                     stmt.setNull( 6 , System.Data.SqlDbType.Char );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(6, (string)parms[11]);
+                  }
+                  return;
+         }
+      }
+
+   }
+
+   public class userappprmloadredundancy__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new UpdateCursor(def[2])
+         };
+      }
+
+      private static CursorDef[] def;
+
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmUSERAPPPRM2;
+            prmUSERAPPPRM2 = new Object[] {
+            };
+            Object[] prmUSERAPPPRM3;
+            prmUSERAPPPRM3 = new Object[] {
+            new Object[] {"RepId",NpgsqlTypes.NpgsqlDbType.Integer,9,0} ,
+            new Object[] {"AppId",NpgsqlTypes.NpgsqlDbType.Bigint,12,0} ,
+            new Object[] {"AppPrmGUID",NpgsqlTypes.NpgsqlDbType.Char,40,0}
+            };
+            Object[] prmUSERAPPPRM4;
+            prmUSERAPPPRM4 = new Object[] {
+            new Object[] {"AppPrmName",NpgsqlTypes.NpgsqlDbType.Char,254,0} ,
+            new Object[] {"RepId",NpgsqlTypes.NpgsqlDbType.Integer,9,0} ,
+            new Object[] {"UserGUID",NpgsqlTypes.NpgsqlDbType.Char,40,0} ,
+            new Object[] {"AppId",NpgsqlTypes.NpgsqlDbType.Bigint,12,0} ,
+            new Object[] {"AppPrmGUID",NpgsqlTypes.NpgsqlDbType.Char,40,0} ,
+            new Object[] {"UserAppPrmToken",NpgsqlTypes.NpgsqlDbType.Char,40,0}
+            };
+            def= new CursorDef[] {
+                new CursorDef("USERAPPPRM2", "SELECT AppPrmName, AppPrmGUID, AppId, UserGUID, RepId, UserAppPrmToken FROM gam.UserAppPrm ORDER BY RepId, UserGUID, AppId, AppPrmGUID, UserAppPrmToken ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmUSERAPPPRM2,100, GxCacheFrequency.OFF ,true,false )
+               ,new CursorDef("USERAPPPRM3", "SELECT AppPrmName FROM gam.AppPrm WHERE RepId = :RepId AND AppId = :AppId AND AppPrmGUID = :AppPrmGUID ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmUSERAPPPRM3,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("USERAPPPRM4", "UPDATE gam.UserAppPrm SET AppPrmName=:AppPrmName  WHERE RepId = :RepId AND UserGUID = :UserGUID AND AppId = :AppId AND AppPrmGUID = :AppPrmGUID AND UserAppPrmToken = :UserAppPrmToken", GxErrorMask.GX_NOMASK,prmUSERAPPPRM4)
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 254);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((string[]) buf[2])[0] = rslt.getString(2, 40);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
+                  ((long[]) buf[4])[0] = rslt.getLong(3);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(3);
+                  ((string[]) buf[6])[0] = rslt.getString(4, 40);
+                  ((bool[]) buf[7])[0] = rslt.wasNull(4);
+                  ((int[]) buf[8])[0] = rslt.getInt(5);
+                  ((bool[]) buf[9])[0] = rslt.wasNull(5);
+                  ((string[]) buf[10])[0] = rslt.getString(6, 40);
+                  ((bool[]) buf[11])[0] = rslt.wasNull(6);
+                  return;
+               case 1 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 254);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  return;
+         }
+      }
+
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         switch ( cursor )
+         {
+               case 1 :
+                  if ( (bool)parms[0] )
+                  {
+                     stmt.setNull( 1 , System.Data.SqlDbType.Int );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(1, (int)parms[1]);
+                  }
+                  if ( (bool)parms[2] )
+                  {
+                     stmt.setNull( 2 , System.Data.SqlDbType.Decimal );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(2, (long)parms[3]);
+                  }
+                  if ( (bool)parms[4] )
+                  {
+                     stmt.setNull( 3 , System.Data.SqlDbType.Char );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(3, (string)parms[5]);
+                  }
+                  return;
+               case 2 :
+                  if ( (bool)parms[0] )
+                  {
+                     stmt.setNull( 1 , System.Data.SqlDbType.Char );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(1, (string)parms[1]);
+                  }
+                  if ( (bool)parms[2] )
+                  {
+                     stmt.setNull( 2 , System.Data.SqlDbType.Int );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(2, (int)parms[3]);
+                  }
+                  if ( (bool)parms[4] )
+                  {
+                     stmt.setNull( 3 , System.Data.SqlDbType.Char );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(3, (string)parms[5]);
+                  }
+                  if ( (bool)parms[6] )
+                  {
+                     stmt.setNull( 4 , System.Data.SqlDbType.Decimal );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(4, (long)parms[7]);
+                  }
+                  if ( (bool)parms[8] )
+                  {
+                     stmt.setNull( 5 , System.Data.SqlDbType.Char );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(5, (string)parms[9]);
+                  }
+                  if ( (bool)parms[10] )
+                  {
+                     stmt.setNull( 6 , System.Data.SqlDbType.Char );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(6, (string)parms[11]);
+                  }
+                  return;
+         }
+      }
+
+   }
+
 }

@@ -836,4 +836,110 @@ namespace Jalnora.Security.API
       }
 	}
 
+   public class reorg__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+         ,new ForEachCursor(def[3])
+         ,new ForEachCursor(def[4])
+         ,new ForEachCursor(def[5])
+         ,new ForEachCursor(def[6])
+         ,new ForEachCursor(def[7])
+         ,new ForEachCursor(def[8])
+         ,new ForEachCursor(def[9])
+         };
+      }
+
+      private static CursorDef[] def;
+
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP00012;
+            prmP00012 = new Object[] {
+            };
+            Object[] prmP00089;
+            prmP00089 = new Object[] {
+            new Object[] {"sTableName",NpgsqlTypes.NpgsqlDbType.Char,255,0} ,
+            new Object[] {"sMySchemaName",NpgsqlTypes.NpgsqlDbType.Char,255,0}
+            };
+            Object[] prmP000A11;
+            prmP000A11 = new Object[] {
+            new Object[] {"sTableName",NpgsqlTypes.NpgsqlDbType.Char,255,0} ,
+            new Object[] {"sMySchemaName",NpgsqlTypes.NpgsqlDbType.Char,255,0} ,
+            new Object[] {"sMyColumnName",NpgsqlTypes.NpgsqlDbType.Char,255,0}
+            };
+            def= new CursorDef[] {
+               new CursorDef("P00012", "SELECT COUNT(*) FROM gam.Session ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00012,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00023", "SELECT COUNT(*) FROM gam.SessionHistory ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00012,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00034", "SELECT COUNT(*) FROM gam.Auditory ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00012,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00045", "SELECT COUNT(*) FROM gam.Application ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00012,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00056", "SELECT COUNT(*) FROM gam.\"User\" ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00012,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00067", "SELECT COUNT(*) FROM gam.AppAuthReq ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00012,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00078", "SELECT COUNT(*) FROM gam.AppMenuOption ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00012,1, GxCacheFrequency.OFF ,false,true )
+               ,new CursorDef("P00089", "SELECT tablename, schemaname FROM pg_tables WHERE (lower(tablename) = lower(:sTableName)) AND (lower(schemaname) = lower(:sMySchemaName)) ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00089,100, GxCacheFrequency.OFF ,false,false )
+               ,new CursorDef("P000910", "SELECT viewname, schemaname FROM pg_views WHERE (lower(viewname) = lower(:sTableName)) AND (lower(schemaname) = lower(:sMySchemaName)) ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00089,100, GxCacheFrequency.OFF ,false,false )
+               ,new CursorDef("P000A11", "SELECT T.tablename, T.schemaname, A.attname, A.attrelid, C.oid, C.relname FROM pg_tables T, pg_namespace N, pg_class C, pg_attribute A WHERE (lower(T.tablename) = lower(:sTableName)) AND (lower(T.schemaname) = lower(:sMySchemaName)) AND (N.nspname = T.schemaname) AND (C.relnamespace = N.oid) AND (C.relname = T.tablename) AND (A.attrelid = C.oid) AND (lower(A.attname) = lower(:sMyColumnName)) ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000A11,100, GxCacheFrequency.OFF ,false,false )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+               case 1 :
+               case 2 :
+               case 3 :
+               case 4 :
+               case 5 :
+               case 6 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  return;
+               case 7 :
+               case 8 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  return;
+               case 9 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(6);
+                  return;
+         }
+      }
+
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         switch ( cursor )
+         {
+               case 7 :
+               case 8 :
+                  stmt.SetParameter(1, (string)parms[0]);
+                  stmt.SetParameter(2, (string)parms[1]);
+                  return;
+               case 9 :
+                  stmt.SetParameter(1, (string)parms[0]);
+                  stmt.SetParameter(2, (string)parms[1]);
+                  stmt.SetParameter(3, (string)parms[2]);
+                  return;
+         }
+      }
+
+   }
+
 }
