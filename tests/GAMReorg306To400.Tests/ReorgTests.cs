@@ -42,6 +42,7 @@ public class ReorgTests
       Assert.Equal(new[] { "NULL|NULL|*", "NULL|NULL|*" }, Database.Rows("SELECT AudActionKeyGUID1, AudActionKeyGUID2, rtrim(AudActionKeyChar1) FROM gam.Auditory"));
       Assert.Equal(users, Database.Rows(UserRows));
       Assert.Equal(new[] { "NULL", "NULL" }, Database.Rows("SELECT UserPwdEncryption FROM gam.\"User\""));
+      Assert.Equal(new[] { "True", "False" }, Database.Rows("SELECT UserPhoto_GXI LIKE 'file:%' FROM gam.\"User\" ORDER BY UserGUID"));
       Assert.Equal(new[] { "auditory_pkey", "iauditory1", "iusercountry", "uappmenuoption", "user_pkey", "uuseremail", "uuserextid", "uuserlogin" },
          Database.Rows("SELECT lower(indexname) FROM pg_indexes WHERE schemaname = 'gam' AND tablename IN ('auditory', 'User', 'appmenuoption') AND indexname <> 'appmenuoption_pkey' ORDER BY 1"));
       Assert.Equal(new[] { "repositoryevents" }, Database.Rows("SELECT tablename FROM pg_tables WHERE schemaname = 'gam' AND tablename IN ('repositoryevents', 'gxa0110', 'gxa0142')"));

@@ -528,7 +528,7 @@ namespace Jalnora.Security.API
 					AV23UserPhoto_GXI = GXDbFile.GetUriFromFile("", "", A289UserPhoto);
 					nV23UserPhoto_GXI = false;
 				}
-				AV23UserPhoto_GXI = GXDbFile.GetUriFromFile("", "", "");
+				AV23UserPhoto_GXI = GXDbFile.GetUriFromFile("", "", AV22UserPhoto);
 				nV23UserPhoto_GXI = false;
 				AV24UserNotRcvInf = A50UserNotRcvInf;
 				AV25UserIsBlk = A59UserIsBlk;
