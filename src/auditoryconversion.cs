@@ -1,176 +1,249 @@
 using System;
-using GeneXus;
+using GeneXus.Application;
+using GeneXus.Storage;
+using GxClasses.Domain;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
+using GeneXus.Resources;
+using GxEncryptionKey;
+using GeneXus.Procedure;
+using System.Threading;
+namespace Jalnora.Security.API
+{
+	public class auditoryconversion : GXProcedure
+	{
+		public auditoryconversion( )
+		{
+			context = new GxContext( );
+			DataStoreUtil.LoadDataStores( context);
+			dsGAM = context.GetDataStore("GAM");
+			dsDefault = context.GetDataStore("Default");
+			IsMain = true;
+			context.SetDefaultTheme("Modern");
+		}
 
-namespace Jalnora.Security.API {
-   public class auditoryconversion__default : GeneXus.Data.NTier.DataStoreHelperBase, IDataStoreHelper
-   {
+		public auditoryconversion( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false ;
+			dsGAM = context.GetDataStore("GAM");
+			dsDefault = context.GetDataStore("Default");
+		}
 
-      public ICursor[] getCursors( )
-      {
-         cursorDefinitions();
-         return new Cursor[] {
-          new ForEachCursor(def[0])
-         ,new UpdateCursor(def[1])
-         };
-      }
+		public void release( )
+		{
+		}
 
-      private static CursorDef[] def;
+		public void execute( )
+		{
+			initialize();
+			executePrivate();
+		}
 
-      private void cursorDefinitions( )
-      {
-         if ( def == null )
-         {
-            Object[] prmAUDITORYCO2;
-            prmAUDITORYCO2 = new Object[] {
-            };
-            Object[] prmAUDITORYCO3;
-            prmAUDITORYCO3 = new Object[] {
-            new object[] {"AV2RepId",NpgsqlTypes.NpgsqlDbType.Integer,9,0} ,
-            new object[] {"AV3AudId",NpgsqlTypes.NpgsqlDbType.Integer,9,0} ,
-            new object[] {"AV4AudSesRepId",NpgsqlTypes.NpgsqlDbType.Integer,9,0} ,
-            new object[] {"AV5AudSesToken",NpgsqlTypes.NpgsqlDbType.Char,120,0} ,
-            new object[] {"AV6AudDate",NpgsqlTypes.NpgsqlDbType.Timestamp,10,5} ,
-            new object[] {"AV7AudActId",NpgsqlTypes.NpgsqlDbType.Real,12,0} ,
-            new object[] {"AV8AudPgmName",NpgsqlTypes.NpgsqlDbType.Char,254,0} ,
-            new object[] {"AV9AudActKey1",NpgsqlTypes.NpgsqlDbType.Real,12,0} ,
-            new object[] {"AV10AudActKey2",NpgsqlTypes.NpgsqlDbType.Real,12,0} ,
-            new object[] {"AV11AudActKey3",NpgsqlTypes.NpgsqlDbType.Real,12,0} ,
-            new object[] {"AV12AudActKey4",NpgsqlTypes.NpgsqlDbType.Real,12,0} ,
-            new object[] {"AV13AudActPreDet",NpgsqlTypes.NpgsqlDbType.Varchar,2048,500} ,
-            new object[] {"AV14AudActCurDet",NpgsqlTypes.NpgsqlDbType.Varchar,2048,500} ,
-            new object[] {"AV15AudActionKeyGUID1",NpgsqlTypes.NpgsqlDbType.Char,40,0} ,
-            new object[] {"AV16AudActionKeyGUID2",NpgsqlTypes.NpgsqlDbType.Char,40,0} ,
-            new object[] {"AV17AudActionKeyChar1",NpgsqlTypes.NpgsqlDbType.Char,254,0}
-            };
-            def= new CursorDef[] {
-                new CursorDef("AUDITORYCO2", "SELECT AudActCurDet, AudActPreDet, AudActKey4, AudActKey3, AudActKey2, AudActKey1, AudPgmName, AudActId, AudDate, AudSesToken, AudSesRepId, AudId, RepId FROM gam.Auditory ORDER BY RepId, AudId ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmAUDITORYCO2,100, GxCacheFrequency.OFF ,true,false )
-               ,new CursorDef("AUDITORYCO3", "INSERT INTO gam.GXA0110(RepId, AudId, AudSesRepId, AudSesToken, AudDate, AudActId, AudPgmName, AudActKey1, AudActKey2, AudActKey3, AudActKey4, AudActPreDet, AudActCurDet, AudActionKeyGUID1, AudActionKeyGUID2, AudActionKeyChar1) VALUES(:AV2RepId, :AV3AudId, :AV4AudSesRepId, :AV5AudSesToken, :AV6AudDate, :AV7AudActId, :AV8AudPgmName, :AV9AudActKey1, :AV10AudActKey2, :AV11AudActKey3, :AV12AudActKey4, :AV13AudActPreDet, :AV14AudActCurDet, :AV15AudActionKeyGUID1, :AV16AudActionKeyGUID2, :AV17AudActionKeyChar1)", GxErrorMask.GX_NOMASK,prmAUDITORYCO3)
-            };
-         }
-      }
+		public void executeSubmit( )
+		{
+			auditoryconversion objauditoryconversion;
+			objauditoryconversion = new auditoryconversion();
+			objauditoryconversion.context.SetSubmitInitialConfig(context);
+			objauditoryconversion.initialize();
+			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objauditoryconversion);
+		}
 
-      public void getResults( int cursor ,
-                              IFieldGetter rslt ,
-                              Object[] buf )
-      {
-         switch ( cursor )
-         {
-               case 0 :
-                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
-                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
-                  ((long[]) buf[2])[0] = rslt.getLong(3);
-                  ((long[]) buf[3])[0] = rslt.getLong(4);
-                  ((long[]) buf[4])[0] = rslt.getLong(5);
-                  ((long[]) buf[5])[0] = rslt.getLong(6);
-                  ((string[]) buf[6])[0] = rslt.getString(7, 254);
-                  ((long[]) buf[7])[0] = rslt.getLong(8);
-                  ((DateTime[]) buf[8])[0] = rslt.getGXDateTime(9);
-                  ((string[]) buf[9])[0] = rslt.getString(10, 120);
-                  ((int[]) buf[10])[0] = rslt.getInt(11);
-                  ((int[]) buf[11])[0] = rslt.getInt(12);
-                  ((int[]) buf[12])[0] = rslt.getInt(13);
-                  return;
-         }
-      }
+		void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((auditoryconversion)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog("GeneXus X Evolution 2 U5 HF", e);
+				throw(e) ;
+			}
+		}
 
-      public void setParameters( int cursor ,
-                                 IFieldSetter stmt ,
-                                 Object[] parms )
-      {
-         switch ( cursor )
-         {
-               case 1 :
-                  stmt.SetParameter(1, (int)parms[0]);
-                  stmt.SetParameter(2, (int)parms[1]);
-                  stmt.SetParameter(3, (int)parms[2]);
-                  stmt.SetParameter(4, (string)parms[3]);
-                  stmt.SetParameterDatetime(5, (DateTime)parms[4]);
-                  stmt.SetParameter(6, (long)parms[5]);
-                  stmt.SetParameter(7, (string)parms[6]);
-                  if ( (bool)parms[7] )
-                  {
-                     stmt.setNull( 8 , System.Data.SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(8, (long)parms[8]);
-                  }
-                  if ( (bool)parms[9] )
-                  {
-                     stmt.setNull( 9 , System.Data.SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(9, (long)parms[10]);
-                  }
-                  if ( (bool)parms[11] )
-                  {
-                     stmt.setNull( 10 , System.Data.SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(10, (long)parms[12]);
-                  }
-                  if ( (bool)parms[13] )
-                  {
-                     stmt.setNull( 11 , System.Data.SqlDbType.Decimal );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(11, (long)parms[14]);
-                  }
-                  if ( (bool)parms[15] )
-                  {
-                     stmt.setNull( 12 , System.Data.SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(12, (string)parms[16]);
-                  }
-                  if ( (bool)parms[17] )
-                  {
-                     stmt.setNull( 13 , System.Data.SqlDbType.VarChar );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(13, (string)parms[18]);
-                  }
-                  if ( (bool)parms[19] )
-                  {
-                     stmt.setNull( 14 , System.Data.SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(14, (string)parms[20]);
-                  }
-                  if ( (bool)parms[21] )
-                  {
-                     stmt.setNull( 15 , System.Data.SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(15, (string)parms[22]);
-                  }
-                  if ( (bool)parms[23] )
-                  {
-                     stmt.setNull( 16 , System.Data.SqlDbType.Char );
-                  }
-                  else
-                  {
-                     stmt.SetParameter(16, (string)parms[24]);
-                  }
-                  return;
-         }
-      }
+		void executePrivate( )
+		{
+			/* Using cursor AUDITORYCO2 */
+			pr_default.execute(0);
+			while ( (pr_default.getStatus(0) != 101) )
+			{
+				A657AudActCurDet = AUDITORYCO2_A657AudActCurDet[0];
+				A656AudActPreDet = AUDITORYCO2_A656AudActPreDet[0];
+				A655AudActKey4 = AUDITORYCO2_A655AudActKey4[0];
+				A654AudActKey3 = AUDITORYCO2_A654AudActKey3[0];
+				A653AudActKey2 = AUDITORYCO2_A653AudActKey2[0];
+				A652AudActKey1 = AUDITORYCO2_A652AudActKey1[0];
+				A651AudPgmName = AUDITORYCO2_A651AudPgmName[0];
+				A645AudActId = AUDITORYCO2_A645AudActId[0];
+				A650AudDate = AUDITORYCO2_A650AudDate[0];
+				A649AudSesToken = AUDITORYCO2_A649AudSesToken[0];
+				A648AudSesRepId = AUDITORYCO2_A648AudSesRepId[0];
+				A647AudId = AUDITORYCO2_A647AudId[0];
+				A1RepId = AUDITORYCO2_A1RepId[0];
+				AV2RepId = A1RepId;
+				AV3AudId = A647AudId;
+				AV4AudSesRepId = A648AudSesRepId;
+				AV5AudSesToken = A649AudSesToken;
+				AV6AudDate = A650AudDate;
+				AV7AudActId = A645AudActId;
+				AV8AudPgmName = A651AudPgmName;
+				AV9AudActKey1 = A652AudActKey1;
+				nV9AudActKey1 = false;
+				AV10AudActKey2 = A653AudActKey2;
+				nV10AudActKey2 = false;
+				AV11AudActKey3 = A654AudActKey3;
+				nV11AudActKey3 = false;
+				AV12AudActKey4 = A655AudActKey4;
+				nV12AudActKey4 = false;
+				AV13AudActPreDet = A656AudActPreDet;
+				nV13AudActPreDet = false;
+				AV14AudActCurDet = A657AudActCurDet;
+				nV14AudActCurDet = false;
+				AV15AudActionKeyGUID1 = "";
+				nV15AudActionKeyGUID1 = false;
+				nV15AudActionKeyGUID1 = true;
+				AV16AudActionKeyGUID2 = "";
+				nV16AudActionKeyGUID2 = false;
+				nV16AudActionKeyGUID2 = true;
+				AV17AudActionKeyChar1 = "*";
+				nV17AudActionKeyChar1 = false;
+				/* Using cursor AUDITORYCO3 */
+				pr_default.execute(1, new Object[] {AV2RepId, AV3AudId, AV4AudSesRepId, AV5AudSesToken, AV6AudDate, AV7AudActId, AV8AudPgmName, nV9AudActKey1, AV9AudActKey1, nV10AudActKey2, AV10AudActKey2, nV11AudActKey3, AV11AudActKey3, nV12AudActKey4, AV12AudActKey4, nV13AudActPreDet, AV13AudActPreDet, nV14AudActCurDet, AV14AudActCurDet, nV15AudActionKeyGUID1, AV15AudActionKeyGUID1, nV16AudActionKeyGUID2, AV16AudActionKeyGUID2, nV17AudActionKeyChar1, AV17AudActionKeyChar1});
+				pr_default.close(1);
+				dsDefault.SmartCacheProvider.SetUpdated("GXA0110") ;
+				if ( (pr_default.getStatus(1) == 1) )
+				{
+					context.Gx_err = 1;
+					Gx_emsg = (string)(GXResourceManager.GetMessage("GXM_noupdate"));
+				}
+				else
+				{
+					context.Gx_err = 0;
+					Gx_emsg = "";
+				}
+				pr_default.readNext(0);
+			}
+			pr_default.close(0);
+			cleanup();
+		}
 
-      public auditoryconversion__default() : base()
-      {
-      }
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			base.exitApplication();
+		}
 
-   }
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			scmdbuf = "";
+			AUDITORYCO2_A657AudActCurDet = new String[] {""} ;
+			AUDITORYCO2_A656AudActPreDet = new String[] {""} ;
+			AUDITORYCO2_A655AudActKey4 = new long[1] ;
+			AUDITORYCO2_A654AudActKey3 = new long[1] ;
+			AUDITORYCO2_A653AudActKey2 = new long[1] ;
+			AUDITORYCO2_A652AudActKey1 = new long[1] ;
+			AUDITORYCO2_A651AudPgmName = new String[] {""} ;
+			AUDITORYCO2_A645AudActId = new long[1] ;
+			AUDITORYCO2_A650AudDate = new DateTime[] {DateTime.MinValue} ;
+			AUDITORYCO2_A649AudSesToken = new String[] {""} ;
+			AUDITORYCO2_A648AudSesRepId = new int[1] ;
+			AUDITORYCO2_A647AudId = new int[1] ;
+			AUDITORYCO2_A1RepId = new int[1] ;
+			A657AudActCurDet = "";
+			A656AudActPreDet = "";
+			A651AudPgmName = "";
+			A650AudDate = (DateTime)(DateTime.MinValue);
+			A649AudSesToken = "";
+			AV5AudSesToken = "";
+			AV6AudDate = (DateTime)(DateTime.MinValue);
+			AV8AudPgmName = "";
+			AV13AudActPreDet = "";
+			AV14AudActCurDet = "";
+			AV15AudActionKeyGUID1 = "";
+			AV16AudActionKeyGUID2 = "";
+			AV17AudActionKeyChar1 = "";
+			Gx_emsg = "";
+			pr_default = new DataStoreProvider(context, new auditoryconversion__default(),
+				new Object[][] {
+					new Object[] {
+					AUDITORYCO2_A657AudActCurDet, AUDITORYCO2_A656AudActPreDet, AUDITORYCO2_A655AudActKey4, AUDITORYCO2_A654AudActKey3, AUDITORYCO2_A653AudActKey2, AUDITORYCO2_A652AudActKey1, AUDITORYCO2_A651AudPgmName, AUDITORYCO2_A645AudActId, AUDITORYCO2_A650AudDate, AUDITORYCO2_A649AudSesToken,
+					AUDITORYCO2_A648AudSesRepId, AUDITORYCO2_A647AudId, AUDITORYCO2_A1RepId
+					}
+					, new Object[] {
+					}
+				}
+			);
+			/* GeneXus formulas. */
+			context.Gx_err = 0;
+		}
+
+		private String scmdbuf ;
+		private String A651AudPgmName ;
+		private String A649AudSesToken ;
+		private String AV5AudSesToken ;
+		private String AV8AudPgmName ;
+		private String AV15AudActionKeyGUID1 ;
+		private String AV16AudActionKeyGUID2 ;
+		private String AV17AudActionKeyChar1 ;
+		private String Gx_emsg ;
+		private DateTime A650AudDate ;
+		private DateTime AV6AudDate ;
+		private int A648AudSesRepId ;
+		private int A647AudId ;
+		private int A1RepId ;
+		private int GIGXA0110 ;
+		private int AV2RepId ;
+		private int AV3AudId ;
+		private int AV4AudSesRepId ;
+		private long A655AudActKey4 ;
+		private long A654AudActKey3 ;
+		private long A653AudActKey2 ;
+		private long A652AudActKey1 ;
+		private long A645AudActId ;
+		private long AV7AudActId ;
+		private long AV9AudActKey1 ;
+		private long AV10AudActKey2 ;
+		private long AV11AudActKey3 ;
+		private long AV12AudActKey4 ;
+		private bool nV9AudActKey1 ;
+		private bool nV10AudActKey2 ;
+		private bool nV11AudActKey3 ;
+		private bool nV12AudActKey4 ;
+		private bool nV13AudActPreDet ;
+		private bool nV14AudActCurDet ;
+		private bool nV15AudActionKeyGUID1 ;
+		private bool nV16AudActionKeyGUID2 ;
+		private bool nV17AudActionKeyChar1 ;
+		private String A657AudActCurDet ;
+		private String A656AudActPreDet ;
+		private String AV13AudActPreDet ;
+		private String AV14AudActCurDet ;
+		private IGxDataStore dsGAM ;
+		private IGxDataStore dsDefault ;
+		private IDataStoreProvider pr_default ;
+		private String[] AUDITORYCO2_A657AudActCurDet ;
+		private String[] AUDITORYCO2_A656AudActPreDet ;
+		private long[] AUDITORYCO2_A655AudActKey4 ;
+		private long[] AUDITORYCO2_A654AudActKey3 ;
+		private long[] AUDITORYCO2_A653AudActKey2 ;
+		private long[] AUDITORYCO2_A652AudActKey1 ;
+		private String[] AUDITORYCO2_A651AudPgmName ;
+		private long[] AUDITORYCO2_A645AudActId ;
+		private DateTime[] AUDITORYCO2_A650AudDate ;
+		private String[] AUDITORYCO2_A649AudSesToken ;
+		private int[] AUDITORYCO2_A648AudSesRepId ;
+		private int[] AUDITORYCO2_A647AudId ;
+		private int[] AUDITORYCO2_A1RepId ;
+	}
 
 }
