@@ -116,7 +116,7 @@ namespace Jalnora.Security.API
 				if ( (pr_default.getStatus(1) == 1) )
 				{
 					context.Gx_err = 1;
-					Gx_emsg = (string)(GXResourceManager.GetMessage("GXM_noupdate"));
+					Gx_emsg = GXResourceManager.GetMessage("GXM_noupdate");
 				}
 				else
 				{
@@ -162,10 +162,10 @@ namespace Jalnora.Security.API
 			A657AudActCurDet = "";
 			A656AudActPreDet = "";
 			A651AudPgmName = "";
-			A650AudDate = (DateTime)(DateTime.MinValue);
+			A650AudDate = DateTime.MinValue;
 			A649AudSesToken = "";
 			AV5AudSesToken = "";
-			AV6AudDate = (DateTime)(DateTime.MinValue);
+			AV6AudDate = DateTime.MinValue;
 			AV8AudPgmName = "";
 			AV13AudActPreDet = "";
 			AV14AudActCurDet = "";
